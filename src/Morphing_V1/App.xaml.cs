@@ -1,0 +1,8 @@
+namespace Morphing_V1
+{
+  using System.Windows;
+
+  public partial class App : Application
+  {
+  }
+}
