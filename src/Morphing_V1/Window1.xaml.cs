@@ -6,17 +6,17 @@ namespace Morphing_V1
 
   public partial class Window1 : Window
   {
-    GeometryModel3D gm1 = null;
-    MeshGeometry3D mg10 = null;
-    Point3DCollection p3dcol10 = null;
+    GeometryModel3D normalModel = null;
+    MeshGeometry3D normalMesh = null;
+    Point3DCollection normalPositions = null;
 
-    GeometryModel3D gm2 = null;
-    MeshGeometry3D mg20 = null;
-    Point3DCollection p3dcol20 = null;
+    GeometryModel3D closeEyesModel = null;
+    MeshGeometry3D closeEyesMesh = null;
+    Point3DCollection closeEyesPositions = null;
 
-    GeometryModel3D gmRes = null;
-    MeshGeometry3D mRes = null;
-    Point3DCollection poRes = null;
+    GeometryModel3D resModel = null;
+    MeshGeometry3D resMesh = null;
+    Point3DCollection resPositions = null;
 
     public Window1()
     {
@@ -29,31 +29,31 @@ namespace Morphing_V1
 
       for (int i1 = 0; i1 < NormalOR32.Children.Count; i1++)
       {
-        this.gm1 = NormalOR32.Children[i1] as GeometryModel3D;
-        this.mg10 = this.gm1.Geometry as MeshGeometry3D;
-        this.p3dcol10 = this.mg10.Positions;
+        this.normalModel = NormalOR32.Children[i1] as GeometryModel3D;
+        this.normalMesh = this.normalModel.Geometry as MeshGeometry3D;
+        this.normalPositions = this.normalMesh.Positions;
 
-        this.gm2 = CloseEyesOR40.Children[i1] as GeometryModel3D;
-        this.mg20 = this.gm2.Geometry as MeshGeometry3D;
-        this.p3dcol20 = this.mg20.Positions;
+        this.closeEyesModel = CloseEyesOR40.Children[i1] as GeometryModel3D;
+        this.closeEyesMesh = this.closeEyesModel.Geometry as MeshGeometry3D;
+        this.closeEyesPositions = this.closeEyesMesh.Positions;
 
-        this.gmRes = ResOR50.Children[i1] as GeometryModel3D;
-        this.mRes = this.gmRes.Geometry as MeshGeometry3D;
-        this.poRes = this.mRes.Positions;
+        this.resModel = ResOR50.Children[i1] as GeometryModel3D;
+        this.resMesh = this.resModel.Geometry as MeshGeometry3D;
+        this.resPositions = this.resMesh.Positions;
 
-        Point3DCollection pt3Res = this.poRes;
-        for (int j = 0; j < this.mg10.TriangleIndices.Count; j++)
+        Point3DCollection pt3Res = this.resPositions;
+        for (int j = 0; j < this.normalMesh.TriangleIndices.Count; j++)
         {
-          Int32 iCurrtent10 = this.mg10.TriangleIndices[j];
-          Int32 iCurrtent20 = this.mg20.TriangleIndices[j];
+          Int32 normalIndex = this.normalMesh.TriangleIndices[j];
+          Int32 closeEyesIndex = this.closeEyesMesh.TriangleIndices[j];
 
-          pt3Res[iCurrtent20] 
+          pt3Res[closeEyesIndex] 
             = new Point3D(
-            this.p3dcol10[iCurrtent10].X * r + this.p3dcol20[iCurrtent20].X * (1 - r),
-            this.p3dcol10[iCurrtent10].Y * r + this.p3dcol20[iCurrtent20].Y * (1 - r),
-            this.p3dcol10[iCurrtent10].Z * r + this.p3dcol20[iCurrtent20].Z * (1 - r));
+            this.normalPositions[normalIndex].X * r + this.closeEyesPositions[closeEyesIndex].X * (1 - r),
+            this.normalPositions[normalIndex].Y * r + this.closeEyesPositions[closeEyesIndex].Y * (1 - r),
+            this.normalPositions[normalIndex].Z * r + this.closeEyesPositions[closeEyesIndex].Z * (1 - r));
         }
-        this.mRes.Positions = pt3Res;
+        this.resMesh.Positions = pt3Res;
       }
     }
   }
