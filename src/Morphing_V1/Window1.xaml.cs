@@ -25,7 +25,7 @@ namespace Morphing_V1
 
     private void slider1_ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<System.Double> e)
     {
-      double r = this.slider1.Value / 10.0f;
+      double r = this.slider1.Value / this.slider1.Maximum;
 
       for (int i1 = 0; i1 < NormalOR32.Children.Count; i1++)
       {
@@ -41,19 +41,18 @@ namespace Morphing_V1
         this.resMesh = this.resModel.Geometry as MeshGeometry3D;
         this.resPositions = this.resMesh.Positions;
 
-        Point3DCollection pt3Res = this.resPositions;
         for (int j = 0; j < this.normalMesh.TriangleIndices.Count; j++)
         {
           Int32 normalIndex = this.normalMesh.TriangleIndices[j];
           Int32 closeEyesIndex = this.closeEyesMesh.TriangleIndices[j];
 
-          pt3Res[closeEyesIndex] 
+          this.resPositions[closeEyesIndex] 
             = new Point3D(
             this.normalPositions[normalIndex].X * r + this.closeEyesPositions[closeEyesIndex].X * (1 - r),
             this.normalPositions[normalIndex].Y * r + this.closeEyesPositions[closeEyesIndex].Y * (1 - r),
             this.normalPositions[normalIndex].Z * r + this.closeEyesPositions[closeEyesIndex].Z * (1 - r));
         }
-        this.resMesh.Positions = pt3Res;
+        this.resMesh.Positions = this.resPositions;
       }
     }
   }
